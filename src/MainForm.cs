@@ -362,6 +362,8 @@ namespace TuermanagerIIIH
             Icon icon = Icon.FromHandle(icons.TMIII_Icon.GetHicon());
             this.Icon = icon;
             icon.Dispose();
+            updateToolStripMenuItem.Visible = m_showUpdateMenu;
+            MemberProperty();
 
             numupdo_KlingelZeit1.MouseWheel += Numupdo_KlingelZeit_MouseWheel;
             numupdo_KlingelZeit2.MouseWheel += Numupdo_KlingelZeit_MouseWheel;
@@ -1084,14 +1086,14 @@ namespace TuermanagerIIIH
         {
             // The manual speech path fields appear only for firmware 20100 and later.
             label12.Visible = tebo_manuellSpeaker.Visible = chebo_SpeakerManuell.Visible =
-                TuerMangagerClass.Instance.Version.v>=20100;
+                TuerMangagerClass.Instance.Version.VersionNumber>=20100;
             chebo_SpeakerManuell.Checked = TuerMangagerClass.Instance.SpeakerManuell;
             tebo_manuellSpeaker.Text = TuerMangagerClass.Instance.SpeakerNr;
         }
         void setKlingelTime()
         {
             label25.Enabled=numupdo_KlingelZeit2.Enabled=numupdo_KlingelZeit3.Enabled=
-            numupdo_KlingelZeit1.Enabled = TuerMangagerClass.Instance.Version.v >= 20100;
+            numupdo_KlingelZeit1.Enabled = TuerMangagerClass.Instance.Version.VersionNumber >= 20100;
 
             numupdo_KlingelZeit1.Value = TuerMangagerClass.Instance.KlingelZeit[0];
             numupdo_KlingelZeit2.Value = TuerMangagerClass.Instance.KlingelZeit[1];
@@ -1112,14 +1114,14 @@ namespace TuermanagerIIIH
         {
             // Ring-opens-door and disabling call answering are enabled only from firmware 20108
             // on.
-            chebo_DisableWaitForRinging.Enabled = TuerMangagerClass.Instance.Version.v >= 20108;
+            chebo_DisableWaitForRinging.Enabled = TuerMangagerClass.Instance.Version.VersionNumber >= 20108;
             chebo_DisableWaitForRinging.Checked = TuerMangagerClass.Instance.DisableWaitForRinging;
         }
 
         void setRingOpenDoor()
         {
             label26.Enabled = chebo_KlingelOpenDoor1.Enabled = chebo_KlingelOpenDoor2.Enabled = chebo_KlingelOpenDoor3.Enabled =
-                 TuerMangagerClass.Instance.Version.v >= 20108;
+                 TuerMangagerClass.Instance.Version.VersionNumber >= 20108;
             chebo_KlingelOpenDoor1.Checked = TuerMangagerClass.Instance.RingOpenDoor[0];
             chebo_KlingelOpenDoor2.Checked = TuerMangagerClass.Instance.RingOpenDoor[1];
             chebo_KlingelOpenDoor3.Checked = TuerMangagerClass.Instance.RingOpenDoor[2];

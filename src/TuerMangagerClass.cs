@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Resources;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -544,6 +545,17 @@ namespace TuermanagerIIIH
             {
             bool bRet = true;
             strErrors = new List<string>();
+            // createConfigToSend sends these values as numbers with three places
+            String[,] numbers = { { m_DoorCode, "Türöffnercode" }, { m_SpeechQuitCode, "Gesprächsabbruch" },
+                                  { m_RefreshSpeechTime, "Gesprächsverlängerung" }, { SpeakerNr, "Sprachweg manuell" } };
+            for (int index = 0; index < numbers.GetLength(0); index++)
+                {
+                if (!Regex.IsMatch(numbers[index, 0] ?? String.Empty, "^[0-9]{1,3}$"))
+                    {
+                    strErrors.Add(String.Format(rm.GetString("strError.WrongWertebereich"), numbers[index, 1]));
+                    bRet = false;
+                    }
+                }
             return bRet;
             }
         #endregion
