@@ -34,8 +34,8 @@ namespace TuermanagerIIIH
             if (hdr.dbch_devicetype != DBT_DEVTYP_PORT)
                 return false;
 
-            // Der Portname (dbcp_name) folgt direkt auf den Kopf
-            string strPort = Marshal.PtrToStringAuto(IntPtr.Add(m.LParam, Marshal.SizeOf(typeof(DEV_BROADCAST_HDR))));
+            // Der Portname (dbcp_name, Unicode) folgt direkt auf den Kopf
+            string strPort = Marshal.PtrToStringUni(IntPtr.Add(m.LParam, Marshal.SizeOf(typeof(DEV_BROADCAST_HDR))));
             return strPort != null && strPort.StartsWith(strName, StringComparison.Ordinal);
         }
     }

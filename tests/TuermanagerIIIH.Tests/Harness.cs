@@ -37,20 +37,25 @@ namespace TuermanagerIIIH.Tests
         volatile bool m_stop;
         readonly HashSet<Form> m_answered = new HashSet<Form>();
 
-        public Harness(bool savedAdapter = false, string version = "020108", bool showUpdateMenu = false)
+        /// <param name="savedAdapter">serial number kept in config.xml</param>
+        /// <param name="start">shows the main window as Main does, with or without -u</param>
+        public Harness(string savedAdapter = "", string version = "020108", bool start = true, bool showUpdateMenu = false)
         {
             foreach (string name in new[] { "FTSTUB_SILENT", "FTSTUB_UNPLUGGED", "FTSTUB_NO_AUTOINC", "FTSTUB_IMAGE" })
                 Environment.SetEnvironmentVariable(name, null);
             Environment.SetEnvironmentVariable("FTSTUB_VERSION", version);
             Directory.CreateDirectory(Path.GetDirectoryName(ConfigFile));
-            File.WriteAllText(ConfigFile, "<AppConfigClass><USB><USBKennung>" + (savedAdapter ? "FTSTUB01" : "") + "</USBKennung></USB></AppConfigClass>");
+            File.WriteAllText(ConfigFile, "<AppConfigClass><USB><USBKennung>" + savedAdapter + "</USBKennung></USB></AppConfigClass>");
 
             m_answering = new Thread(Answer) { IsBackground = true };
             m_answering.Start();
-            Form = new MainForm { m_showUpdateMenu = showUpdateMenu };
+            if (start)
+            {
+                Form = new MainForm { m_showUpdateMenu = showUpdateMenu };
+                Form.Show();
+                Until(() => Form.Visible);
+            }
         }
-
-        public void Show() => Form.Show();
 
         /// <summary>Pumps the window's messages until the condition holds</summary>
         public void Until(Func<bool> condition, int timeoutMs = 15000)
@@ -72,7 +77,10 @@ namespace TuermanagerIIIH.Tests
                 return Shown.Exists(s => s.Contains(text));
         }
 
-        public T Get<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+        public T Get<T>(string name) => Get<T>(Form, name);
+
+        static T Get<T>(MainForm form, string name) =>
+            (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
 
         public object Call(string method, params object[] args) =>
             typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, args);
@@ -133,7 +141,13 @@ namespace TuermanagerIIIH.Tests
         void AnswerForm(Form f)
         {
             string type = f.GetType().Name;
-            if (type == "MessageBoxForm")
+            if (f is MainForm)
+            {
+                // a window that Main opened
+                Record("MainForm|Update=" + Get<ToolStripMenuItem>((MainForm)f, "updateToolStripMenuItem").Available);
+                f.BeginInvoke(new Action(f.Close));
+            }
+            else if (type == "MessageBoxForm")
             {
                 string text = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                 Record(f.Text + "|" + text);
@@ -174,8 +188,8 @@ namespace TuermanagerIIIH.Tests
         public void Dispose()
         {
             // Leave no adapter open and no form subscribed to the single instances
-            Form.Close();
-            Form.Dispose();
+            Form?.Close();
+            Form?.Dispose();
             ConnectClass.Instance.CloseDevice();
             foreach (object single in new object[] { ConnectClass.Instance, TuerMangagerClass.Instance })
                 foreach (string name in new[] { "OnError", "OnStatus", "OnWriteError" })
