@@ -886,6 +886,14 @@ namespace TuermanagerIIIH
         /// <param name="strError"></param>
         void OnWriteErrorEvent(object sender, EventArgs e, int ECode, string strError)
         {
+            // Raised on the adapter's reading thread, it runs on the window's thread: Mono's X11 driver
+            // breaks when two threads draw, and the reading thread must not wait for the window while
+            // CloseDevice waits for it.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new ConnectClass.OnErrorEventHandler(OnWriteErrorEvent), sender, e, ECode, strError);
+                return;
+            }
             MessageBox.Show(strError);
             setProgressBar(100, false);
             tobtn_connect.Checked = false;
@@ -902,6 +910,12 @@ namespace TuermanagerIIIH
         /// <param name="strError"></param>
         void OnCharlyError(object sender, EventArgs e, TuerMangagerClass.Errors ECode, string strError)
         {
+            // from the reading thread or the answer timer onto the window's thread, see OnWriteErrorEvent
+            if (InvokeRequired)
+            {
+                BeginInvoke(new TuerMangagerClass.OnErrorEventHandler(OnCharlyError), sender, e, ECode, strError);
+                return;
+            }
             MessageBox.Show(strError, rm.GetString("strKommunikationError", cInfo));
             setProgressBar(100, false);
             MessageBox.Show(rm.GetString("strTransmissionFailed", cInfo));
@@ -917,6 +931,12 @@ namespace TuermanagerIIIH
         /// <param name="StatusCode"></param>
         void OnCharlyStatus(object sender, EventArgs e, TuerMangagerClass.Status StatusCode)
         {
+            // from the reading thread onto the window's thread, see OnWriteErrorEvent
+            if (InvokeRequired)
+            {
+                BeginInvoke(new TuerMangagerClass.OnStatusEventHandler(OnCharlyStatus), sender, e, StatusCode);
+                return;
+            }
             switch (StatusCode)
             {
                     // Ein Gerät wurde erkannt

@@ -143,9 +143,12 @@ namespace TuermanagerIIIH.Tests
             string type = f.GetType().Name;
             if (f is MainForm)
             {
-                // a window that Main opened
-                Record("MainForm|Update=" + Get<ToolStripMenuItem>((MainForm)f, "updateToolStripMenuItem").Available);
-                f.BeginInvoke(new Action(f.Close));
+                // a window that Main opened; read on its thread, once its Load has set the Update menu
+                f.BeginInvoke(new Action(() =>
+                {
+                    Record("MainForm|Update=" + Get<ToolStripMenuItem>((MainForm)f, "updateToolStripMenuItem").Available);
+                    f.Close();
+                }));
             }
             else if (type == "MessageBoxForm")
             {
