@@ -886,7 +886,7 @@ namespace TuermanagerIIIH
         /// <param name="strError"></param>
         void OnWriteErrorEvent(object sender, EventArgs e, int ECode, string strError)
         {
-            // Raised on the adapter's reading thread, it runs on the window's thread: Mono's X11 driver
+            // When raised on the adapter's reading thread, it runs on the window's thread: Mono's X11 driver
             // breaks when two threads draw, and the reading thread must not wait for the window while
             // CloseDevice waits for it.
             if (InvokeRequired)
