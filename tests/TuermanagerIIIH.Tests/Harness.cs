@@ -179,8 +179,13 @@ namespace TuermanagerIIIH.Tests
                 FileDialog dialog = Get<OpenFileDialog>("openUpdateFileDialog");
                 f.BeginInvoke(new Action(() =>
                 {
-                    Field<ComboBox>(dialog, "fileNameComboBox").Text = FileToOpen;
-                    Field<Button>(dialog, "openSaveButton").PerformClick();
+                    // first into the file's folder: Mono's dialog opens in the folder it last used, kept in
+                    // ~/.mono/mwf_config, and refuses any name while that folder no longer exists
+                    foreach (string name in new[] { Path.GetDirectoryName(FileToOpen), FileToOpen })
+                    {
+                        Field<ComboBox>(dialog, "fileNameComboBox").Text = name;
+                        Field<Button>(dialog, "openSaveButton").PerformClick();
+                    }
                 }));
             }
         }
