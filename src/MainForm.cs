@@ -332,8 +332,7 @@ namespace TuermanagerIIIH
             getConnectedUSBinConfig();
 
             // Auto-reconnect is only tried when a serial number was saved before. If opening
-            // fails, the user picks an adapter, and the settings are read even if that second open
-            // fails.
+            // fails, the user picks an adapter, and the settings are read once that one is open.
             if (m_strSerialNumber != string.Empty)
             {
                 if (openDevice() == true)
@@ -344,8 +343,8 @@ namespace TuermanagerIIIH
                 {
                     if (DeviceAuswahlDlg() == true)
                     {
-                        openDevice();
-                        readKonfig();
+                        if (openDevice() == true)
+                            readKonfig();
                     }
                 }
             }
@@ -1566,8 +1565,7 @@ namespace TuermanagerIIIH
             ConnectClass.Instance.Write(@"S"); // output S for sw
             UInt16 cnt=0;
             
-            // One 2 s window covers both the 'S' and the 'a' exchange, because the second loop
-            // does not rearm the timer.
+            // The 'S' and the 'a' exchange each get their own 2 s window.
             UpdateTimerAufziehen(2000);
             do
             {
@@ -1599,6 +1597,7 @@ namespace TuermanagerIIIH
             // output a to check whether Auto-Increment is supported
             ConnectClass.Instance.Write(@"a");
             cnt = 0;
+            UpdateTimerAufziehen(2000);
             
             do
             {
@@ -1731,6 +1730,10 @@ namespace TuermanagerIIIH
             {
                 return 0;
             }
+            finally
+            {
+                br.Close();
+            }
             // 28672 bytes divided into 128-byte pages gives 224 pages, so the progress bar gets
             // one step per page.
             setProgressBar(224, true); // 28672 bytes / 128byte => 224 Fortschrittsziele
@@ -1775,7 +1778,8 @@ namespace TuermanagerIIIH
                 {
                     TimerCallback tcb = new TimerCallback(UpdateControlTimerTick);
                     // The timer is created stopped (-1, -1) and is started only by
-                    // UpdateTimerAufziehen. A new one is created on every update run.
+                    // UpdateTimerAufziehen. A new one replaces the previous run's on every update run.
+                    m_UpdateControlTimer?.Dispose();
                     m_UpdateControlTimer = new System.Threading.Timer(tcb, null, -1, -1);
                 }
                 catch

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -102,9 +103,9 @@ namespace TuermanagerIIIH
         public bool SpeakerManuell { get; set; }
         public byte[] KlingelZeit { get; set; } = new byte[MAX_KLINGELTASTER];
         public String SpeakerNr { get; set; } = "0";
-        public bool BusyCheck { get; internal set; } = true;
+        public bool BusyCheck { get; set; } = true;
         public bool[] RingOpenDoor { get; set; } = new bool[MAX_KLINGELTASTER];
-        public bool DisableWaitForRinging { get; internal set; } = true;
+        public bool DisableWaitForRinging { get; set; } = true;
 
         private List<String> m_strSetKommando = new List<String>();
         private String m_strAntwort = String.Empty;
@@ -330,8 +331,11 @@ namespace TuermanagerIIIH
                 m_WaitForAnswer = false;
                 return 0;
                 }
-            // "OK" (the reply to a write) changes no setting and only advances the queue. Any
-            // other reply needs at least two characters, or Substring throws.
+            // "OK" (the reply to a write) only advances the queue; after DC the device's code is
+            // the one just sent, and the next DC write sends it as the old code. Any other reply
+            // needs at least two characters, or Substring throws.
+            if (strAntwort == "OK" && getLastKommando().StartsWith(Kommando_DoorCode))
+                m_oldDoorCode = m_DoorCode;
             if (strAntwort != "OK")
                 {
                 switch (strAntwort.Substring(0, 2))
@@ -514,16 +518,25 @@ namespace TuermanagerIIIH
             XmlSerializer mySerializer = new XmlSerializer(typeof(TuerMangagerClass));
             // To read the file, create a FileStream.
             FileStream myFileStream = new FileStream(strFilename, FileMode.Open);
-            XmlReaderSettings readerSettings = new XmlReaderSettings();
-            // DTDs are refused and no resolver is set, so the file cannot make the reader load
-            // external entities.
-            readerSettings.DtdProcessing = DtdProcessing.Prohibit;
-            readerSettings.XmlResolver = null;
-            XmlReader myReader = XmlReader.Create(myFileStream, readerSettings);
-            // Call the Deserialize method and cast to the object type.
-            mySerializer.Deserialize(myReader);
-
-            myFileStream.Close();
+            try
+                {
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
+                // DTDs are refused and no resolver is set, so the file cannot make the reader load
+                // external entities.
+                readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+                readerSettings.XmlResolver = null;
+                XmlReader myReader = XmlReader.Create(myFileStream, readerSettings);
+                // Call the Deserialize method and cast to the object type.
+                TuerMangagerClass loaded = (TuerMangagerClass)mySerializer.Deserialize(myReader);
+                // the singleton keeps its events and timer and takes the values that saveConfig wrote
+                foreach (PropertyInfo property in typeof(TuerMangagerClass).GetProperties())
+                    if (property.GetSetMethod() != null)
+                        property.SetValue(this, property.GetValue(loaded));
+                }
+            finally
+                {
+                myFileStream.Close();
+                }
             return iRet;
             }
 
@@ -534,11 +547,16 @@ namespace TuermanagerIIIH
             XmlSerializer mySerializer = new XmlSerializer(typeof(TuerMangagerClass));
             // Create a new file stream to write the serialized object to a file
             FileStream myFileStream = new FileStream(strFilename, FileMode.Create);
-            // The singleton is written with all public read/write properties. Read-only values
-            // such as the versions and StrAntwort are not included.
-            mySerializer.Serialize(myFileStream, instance);
-
-            myFileStream.Close();
+            try
+                {
+                // The singleton is written with all public read/write properties. Read-only values
+                // such as the versions and StrAntwort are not included.
+                mySerializer.Serialize(myFileStream, instance);
+                }
+            finally
+                {
+                myFileStream.Close();
+                }
             }
 
         public bool checkCorrect(ref List<string> strErrors)
@@ -624,7 +642,8 @@ namespace TuermanagerIIIH
             // is inserted without padding or truncation.
             m_strSetKommando.Add(String.Format("{0:s}{1:s4};", Kommando_FlashSign, m_FlashCode));
             // DC sends the old code and the new code, each padded to three digits. With the
-            // defaults "000" and "29" this gives "DC000029;".
+            // defaults "000" and "29" this gives "DC000029;". The old code is the one last read
+            // from or written to the device.
             m_strSetKommando.Add(String.Format("{0:s}{1:d03}{2:d03};", Kommando_DoorCode, Convert.ToInt32(m_oldDoorCode), Convert.ToInt32(m_DoorCode)));
             for (int index = 0; index < 3; index++)
                 {

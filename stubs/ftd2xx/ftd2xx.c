@@ -10,6 +10,7 @@
  *   FTSTUB_SILENT=1    the device does not answer at all
  *   FTSTUB_UNPLUGGED=1 the adapter is gone: no device listed, open, write and read fail
  *   FTSTUB_NO_AUTOINC=1 the boot loader does not step its address itself
+ *   FTSTUB_NO_AUTOINC_QUERY=1 the boot loader does not know the auto-increment query ('a')
  *   FTSTUB_IMAGE       file that receives the flash image when the boot loader is left
  */
 #include <pthread.h>
@@ -160,10 +161,10 @@ static void command(const char *cmd)
             snprintf(out, sizeof out, "%s%s;", s->key, s->value);
         } else {
             const char *value = cmd + strlen(s->key);
-            if (!fits(s, value)) {
+            /* DC carries the old and the new code: taken only with the current code as the old one */
+            if (!fits(s, value) || (s->kind == DOOR_CODE && strncmp(value, s->value, 3) != 0)) {
                 snprintf(out, sizeof out, "ERROR;");
             } else {
-                /* DC carries the old and the new code; the device keeps the new one */
                 strcpy(s->value, s->kind == DOOR_CODE ? value + 3 : value);
                 snprintf(out, sizeof out, "OK;");
             }
@@ -232,7 +233,7 @@ static void loader_byte(unsigned char c)
         answer_str("STUBLDR\r");
         break;
     case 'a':
-        answer_str(env_on("FTSTUB_NO_AUTOINC") ? "N\r" : "Y\r");
+        answer_str(env_on("FTSTUB_NO_AUTOINC_QUERY") ? "?" : env_on("FTSTUB_NO_AUTOINC") ? "N\r" : "Y\r");
         break;
     case 'A':
         if (pending_len < 3)

@@ -41,7 +41,7 @@ namespace TuermanagerIIIH.Tests
         /// <param name="start">shows the main window as Main does, with or without -u</param>
         public Harness(string savedAdapter = "", string version = "020108", bool start = true, bool showUpdateMenu = false)
         {
-            foreach (string name in new[] { "FTSTUB_SILENT", "FTSTUB_UNPLUGGED", "FTSTUB_NO_AUTOINC", "FTSTUB_IMAGE" })
+            foreach (string name in new[] { "FTSTUB_SILENT", "FTSTUB_UNPLUGGED", "FTSTUB_NO_AUTOINC", "FTSTUB_NO_AUTOINC_QUERY", "FTSTUB_IMAGE" })
                 Environment.SetEnvironmentVariable(name, null);
             Environment.SetEnvironmentVariable("FTSTUB_VERSION", version);
             Directory.CreateDirectory(Path.GetDirectoryName(ConfigFile));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,6 +69,52 @@ namespace TuermanagerIIIH.Tests
                 Assert.False(h.Get<CheckBox>("chebo_busycheck").Checked);
                 Assert.True(h.Get<CheckBox>("chebo_KlingelOpenDoor3").Checked);
                 Assert.True(h.Get<CheckBox>("chebo_DisableWaitForRinging").Checked);
+            }
+        }
+
+        [Fact]
+        public void DoorCodeChangedTwiceWithoutReadingIsTakenBothTimes()
+        {
+            using (var h = new Harness())
+            {
+                h.Connect();
+                h.Read();
+                foreach (string code in new[] { "321", "654" })
+                {
+                    lock (h.Shown)
+                        h.Shown.Clear();
+                    h.Get<TextBox>("tebo_DoorCode").Text = code;
+                    h.Click("tobtn_set_config");
+                    h.UntilShown(Harness.Res("strTransmissionSuccess"));
+                    h.Until(() => h.Form.Enabled && !h.Get<ToolStripProgressBar>("toProBa_Progress").Visible);
+                }
+                h.Read();
+                Assert.Equal("654", Text(h, "tebo_DoorCode"));
+            }
+        }
+
+        [Fact]
+        public void SavedConfigurationIsLoadedAgain()
+        {
+            TuerMangagerClass t = TuerMangagerClass.Instance;
+            string file = Path.GetTempFileName();
+            try
+            {
+                t.setDefault();
+                t.DoorCode = "123";
+                t.BellNumber = new[] { "1", "2#", "**9" };
+                t.ReadingTime = 5;
+                t.saveConfig(file);
+                t.setDefault();
+                Assert.Equal(1, t.loadConfig(file));
+                Assert.Equal("123", t.DoorCode);
+                Assert.Equal(new[] { "1", "2#", "**9" }, t.BellNumber);
+                Assert.Equal(5, t.ReadingTime);
+            }
+            finally
+            {
+                File.Delete(file);
+                t.setDefault();
             }
         }
 

@@ -9,9 +9,10 @@ namespace TuermanagerIIIH.Tests
     public class UpdateTests
     {
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void FirmwareFileIsFlashedThroughTheBootLoader(bool loaderStepsAddress)
+        [InlineData(false, false)]
+        [InlineData(true, false)]
+        [InlineData(false, true)] // answers the auto-increment query with '?' and no '\r'
+        public void FirmwareFileIsFlashedThroughTheBootLoader(bool loaderStepsAddress, bool loaderLacksAutoIncQuery)
         {
             string file = Path.GetTempFileName(), image = Path.GetTempFileName();
             var firmware = new byte[300];
@@ -24,6 +25,7 @@ namespace TuermanagerIIIH.Tests
                 {
                     Environment.SetEnvironmentVariable("FTSTUB_IMAGE", image);
                     Environment.SetEnvironmentVariable("FTSTUB_NO_AUTOINC", loaderStepsAddress ? null : "1");
+                    Environment.SetEnvironmentVariable("FTSTUB_NO_AUTOINC_QUERY", loaderLacksAutoIncQuery ? "1" : null);
                     h.Connect();
                     var progress = h.Get<ToolStripProgressBar>("toProBa_Progress");
                     h.FileToOpen = file;
