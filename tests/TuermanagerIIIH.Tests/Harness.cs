@@ -133,7 +133,17 @@ namespace TuermanagerIIIH.Tests
                     if (f == null || f == Form || m_answered.Contains(f) || !f.Visible || !f.IsHandleCreated)
                         continue;
                     m_answered.Add(f);
-                    AnswerForm(f);
+                    try
+                    {
+                        AnswerForm(f);
+                    }
+                    catch (Exception)
+                    {
+                        // a form that closed between the check and the answer (an earlier test's), or one
+                        // still being built: tried again on the next round, so this thread never ends
+                        // while a dialog waits for its answer
+                        m_answered.Remove(f);
+                    }
                 }
             }
         }
