@@ -331,11 +331,8 @@ namespace TuermanagerIIIH
                 m_WaitForAnswer = false;
                 return 0;
                 }
-            // "OK" (the reply to a write) only advances the queue; after DC the device's code is
-            // the one just sent, and the next DC write sends it as the old code. Any other reply
-            // needs at least two characters, or Substring throws.
-            if (strAntwort == "OK" && getLastKommando().StartsWith(Kommando_DoorCode))
-                m_oldDoorCode = m_DoorCode;
+            // "OK" (the reply to a write) advances the queue and changes no setting but the old door
+            // code (the else below). Any other reply needs at least two characters, or Substring throws.
             if (strAntwort != "OK")
                 {
                 switch (strAntwort.Substring(0, 2))
@@ -451,6 +448,9 @@ namespace TuermanagerIIIH
                     }
 
                 }
+            // after DC the device's code is the one just sent, and the next DC write sends it as the old code
+            else if (getLastKommando().StartsWith(Kommando_DoorCode))
+                m_oldDoorCode = m_DoorCode;
             // SendNextKommando is raised before the next command is written. AllSend follows only
             // when the queue is exhausted.
             if (OnStatus != null)
