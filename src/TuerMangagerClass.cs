@@ -125,10 +125,7 @@ namespace TuermanagerIIIH
                 if (value < minDoorOpenTime || value > maxDoorOpenTime)
                     {
                     String strError = rm.GetString("strValueException");
-                    byte minm = minDoorOpenTime;
-                    string minstr = minm.ToString();
-                    byte maxm = maxDoorOpenTime;
-                    throw new Exception(string.Format(strError, minstr, maxm.ToString()));
+                    throw new Exception(string.Format(strError, minDoorOpenTime, maxDoorOpenTime));
                     }
                 m_DoorOpenTime = value;
             }
@@ -144,10 +141,7 @@ namespace TuermanagerIIIH
                 if (value < minReadingTime || value > maxReadingTime)
                     {
                     String strError = rm.GetString("strValueException");
-                    byte minm = minReadingTime;
-                    string minstr = minm.ToString();
-                    byte maxm = maxReadingTime;
-                    throw new Exception(string.Format(strError, minstr, maxm.ToString()));
+                    throw new Exception(string.Format(strError, minReadingTime, maxReadingTime));
                     }
                 // Example: setting 5 stores 9, so createConfigToSend writes "RT9;". Values 0 to 4
                 // are stored and sent unchanged.
@@ -164,10 +158,7 @@ namespace TuermanagerIIIH
                 if (value < minWahlWaitTime || value > maxWahlWaitTime)
                     {
                     String strError = rm.GetString("strValueException");
-                    byte minm = minWahlWaitTime;
-                    string minstr = minm.ToString();
-                    byte maxm = maxWahlWaitTime;
-                    throw new Exception(string.Format(strError, minstr, maxm.ToString()));
+                    throw new Exception(string.Format(strError, minWahlWaitTime, maxWahlWaitTime));
                     }
                 m_WahlWaitTime = value;
             }
@@ -324,9 +315,8 @@ namespace TuermanagerIIIH
             // still returns the rejected command and currentConfigSend can resend it.
             if (strAntwort.CompareTo("ERROR") == 0)
                 {
-                String s = getLastKommando() + "\r\n";
                 if (OnError != null)
-                    OnError(this, mye, Errors.BadKommand, s);
+                    OnError(this, mye, Errors.BadKommand, getLastKommando() + "\r\n");
 
                 m_WaitForAnswer = false;
                 return 0;
@@ -511,8 +501,6 @@ namespace TuermanagerIIIH
 
         public int loadConfig(String strFilename)
             {
-            int iRet = 1;
-
             // Construct an instance of the XmlSerializer with the type
             // of object that is being deserialized.
             XmlSerializer mySerializer = new XmlSerializer(typeof(TuerMangagerClass));
@@ -537,7 +525,7 @@ namespace TuermanagerIIIH
                 {
                 myFileStream.Close();
                 }
-            return iRet;
+            return 1;
             }
 
         public void saveConfig(String strFilename)
