@@ -30,7 +30,7 @@ namespace TuermanagerIIIH
 
         public const String Kommando_SAVE = "SV";
         public const String Kommando_DEFAULT = "RD250;";
-        public const String Kommando_ReadingtTime = "RT";
+        public const String Kommando_ReadingTime = "RT";
         public const String Kommando_DoorOpenTime = "OT";
         public const String Kommando_DoorCode = "DC";
 
@@ -60,7 +60,7 @@ namespace TuermanagerIIIH
         {
             public int first;
             public int second;
-            public int three;
+            public int third;
             public int VersionNumber;
         }
         private tVersion m_Version;
@@ -328,7 +328,7 @@ namespace TuermanagerIIIH
                 switch (strAntwort.Substring(0, 2))
                     {
                     // The device string carries the version in characters 4 to 9 as three
-                    // two-digit parts. For "....020108", first=2, second=1, three=8 and
+                    // two-digit parts. For "....020108", first=2, second=1, third=8 and
                     // VersionNumber=20108.
                     case Kommando_Device:
                         m_device = strAntwort.Substring(2);
@@ -336,7 +336,7 @@ namespace TuermanagerIIIH
                             {
                             m_Version.first = Convert.ToInt16(m_device.Substring(4, 2));
                             m_Version.second = Convert.ToInt16(m_device.Substring(6, 2));
-                            m_Version.three = Convert.ToInt16(m_device.Substring(8, 2));
+                            m_Version.third = Convert.ToInt16(m_device.Substring(8, 2));
                             m_Version.VersionNumber = Convert.ToInt32(m_device.Substring(4, 6));
                             }
                         catch (Exception)
@@ -356,7 +356,7 @@ namespace TuermanagerIIIH
                     case Kommando_HWVersion:
                         m_hwversion = strAntwort.Substring(2);
                         break;
-                    case Kommando_ReadingtTime:
+                    case Kommando_ReadingTime:
                         // The raw device value is stored, so a 9 from the device reads back as 5
                         // through ReadingTime.
                         m_ReadingTime = Convert.ToByte(strAntwort.Substring(2), 10);
@@ -586,7 +586,7 @@ namespace TuermanagerIIIH
             m_strSetKommando.Clear();
             m_strSetKommando.Add(String.Format("{0:s};", Kommando_SWVersion));
             m_strSetKommando.Add(String.Format("{0:s};", Kommando_HWVersion));
-            m_strSetKommando.Add(String.Format("{0:s}?;", Kommando_ReadingtTime));
+            m_strSetKommando.Add(String.Format("{0:s}?;", Kommando_ReadingTime));
             m_strSetKommando.Add(String.Format("{0:s}?;", Kommando_DoorOpenTime));
             m_strSetKommando.Add(String.Format("{0:s}?;", Kommando_DoorCode));
             for (int index = 0; index < 3; index++)
@@ -624,7 +624,7 @@ namespace TuermanagerIIIH
         public int createConfigToSend()
             {
             m_strSetKommando.Clear();
-            m_strSetKommando.Add(String.Format("{0:s}{1:d1};", Kommando_ReadingtTime, m_ReadingTime));
+            m_strSetKommando.Add(String.Format("{0:s}{1:d1};", Kommando_ReadingTime, m_ReadingTime));
             m_strSetKommando.Add(String.Format("{0:s}{1:d1};", Kommando_DoorOpenTime, m_DoorOpenTime));
             // For string arguments String.Format ignores the "s4" and "s20" formats, so the text
             // is inserted without padding or truncation.
