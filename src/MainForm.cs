@@ -1574,7 +1574,7 @@ namespace TuermanagerIIIH
                 {
                     if (rx[0] == 13)
                     {
-                        m_UpdateControlTimer.Change(-1, -1);
+                        m_UpdateControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
                         break;
                     }
                     else
@@ -1606,7 +1606,7 @@ namespace TuermanagerIIIH
                 {
                     if (rx[0] == 13)
                     {
-                        m_UpdateControlTimer.Change(-1, -1);
+                        m_UpdateControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
                         break;
                     }
                     else
@@ -1654,7 +1654,7 @@ namespace TuermanagerIIIH
         void UpdateTimerAufziehen(uint TimeMS)
         {
             m_WaitUpdateTime = true;
-            m_UpdateControlTimer.Change(TimeMS, -1);
+            m_UpdateControlTimer.Change(TimeMS, Timeout.Infinite);
         }
 
         /// <summary>
@@ -1679,7 +1679,7 @@ namespace TuermanagerIIIH
                     {
                         // Stop the timer so that an old timeout cannot clear the flag during the
                         // next wait.
-                        m_UpdateControlTimer.Change(-1, -1);
+                        m_UpdateControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
                         return 1;
                     }
                 }
@@ -1777,10 +1777,10 @@ namespace TuermanagerIIIH
                 try
                 {
                     TimerCallback tcb = new TimerCallback(UpdateControlTimerTick);
-                    // The timer is created stopped (-1, -1) and is started only by
+                    // The timer is created stopped and is started only by
                     // UpdateTimerAufziehen. A new one replaces the previous run's on every update run.
                     m_UpdateControlTimer?.Dispose();
-                    m_UpdateControlTimer = new System.Threading.Timer(tcb, null, -1, -1);
+                    m_UpdateControlTimer = new System.Threading.Timer(tcb, null, Timeout.Infinite, Timeout.Infinite);
                 }
                 catch
                 {
@@ -1801,7 +1801,7 @@ namespace TuermanagerIIIH
                     {
                         if (rx[0] == ';')
                         {
-                            m_UpdateControlTimer.Change(-1, -1);
+                            m_UpdateControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
                             break;
                         }
                     }
@@ -1830,7 +1830,7 @@ namespace TuermanagerIIIH
                         {
                             if (rx[0] == '\r')
                             {
-                                m_UpdateControlTimer.Change(-1, -1);
+                                m_UpdateControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
                                 break;
 
                             }
@@ -1848,7 +1848,7 @@ namespace TuermanagerIIIH
                         {
                             if (rx[0] == 0xEE)
                             {
-                                m_UpdateControlTimer.Change(-1, -1);
+                                m_UpdateControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
                                 ConnectClass.Instance.Write("p");
                                 break;
                             }
@@ -1863,7 +1863,7 @@ namespace TuermanagerIIIH
                         {
                             if (rx[0] == 'p')
                             {
-                                m_UpdateControlTimer.Change(-1, -1);
+                                m_UpdateControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
                                 break;
                             }
                         }

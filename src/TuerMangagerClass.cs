@@ -232,8 +232,8 @@ namespace TuermanagerIIIH
             try
                 {
                 TimerCallback timerDelegate = new TimerCallback(ConnectionControlTimerTick);
-                // The timer is created disabled (-1, -1). sendKommand arms it for each command.
-                ConnectionControlTimer = new System.Threading.Timer(timerDelegate, null, -1, -1);
+                // The timer is created disabled. sendKommand arms it for each command.
+                ConnectionControlTimer = new System.Threading.Timer(timerDelegate, null, Timeout.Infinite, Timeout.Infinite);
                 }
             catch
                 {
@@ -309,7 +309,7 @@ namespace TuermanagerIIIH
             EventArgs mye = new EventArgs();
             // Any reply, including ERROR, stops the 5000 ms answer timer, so ConnectAbort is
             // raised only when the device stays silent.
-            ConnectionControlTimer.Change(-1, -1);
+            ConnectionControlTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
             // On ERROR the queue stops and m_sendingIndex is not advanced, so getLastKommando
             // still returns the rejected command and currentConfigSend can resend it.
@@ -676,7 +676,7 @@ namespace TuermanagerIIIH
             m_WaitForAnswer = true;
             // One-shot 5000 ms timeout. If no reply arrives in time, ConnectionControlTimerTick
             // reports ConnectAbort.
-            ConnectionControlTimer.Change(5000, -1);
+            ConnectionControlTimer.Change(5000, Timeout.Infinite);
             return ConnectClass.Instance.Write(strKommand);
             }
 
