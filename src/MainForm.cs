@@ -128,7 +128,7 @@ namespace TuermanagerIIIH
 
         string strAntwort=string.Empty;
 
-        private int[] _lastKlingelZeitValue = new int[3];
+        private int[] _lastKlingelZeitValue = new int[TuerMangagerClass.MAX_KLINGELTASTER];
 
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 
@@ -1082,9 +1082,9 @@ namespace TuermanagerIIIH
         }
         void setBellNumber()
         {
-            TextBox[] control = new TextBox[3] { tebo_KlingelNr1, tebo_KlingelNr2, tebo_KlingelNr3 };
+            TextBox[] control = new TextBox[TuerMangagerClass.MAX_KLINGELTASTER] { tebo_KlingelNr1, tebo_KlingelNr2, tebo_KlingelNr3 };
 
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < TuerMangagerClass.MAX_KLINGELTASTER; i++)
             {
                 control[i].Text = TuerMangagerClass.Instance.BellNumber[i];
             }

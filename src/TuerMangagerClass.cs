@@ -76,9 +76,9 @@ namespace TuermanagerIIIH
         private String m_DoorCode = "29";
         private String m_oldDoorCode = "000";
 
-        private String[] m_BellNumber = new String[3] { "**9", "**9", "**9" };
+        private String[] m_BellNumber = new String[MAX_KLINGELTASTER] { "**9", "**9", "**9" };
 
-        private bool[] m_UseAKZ = new bool[3];
+        private bool[] m_UseAKZ = new bool[MAX_KLINGELTASTER];
         private String m_AKZNumber = String.Empty;
 
         private String m_FlashCode = "***";
@@ -473,7 +473,7 @@ namespace TuermanagerIIIH
 
             m_DoorCode = "29";
 
-            m_BellNumber = new String[3] { "**9", "**9", "**9" };
+            m_BellNumber = new String[MAX_KLINGELTASTER] { "**9", "**9", "**9" };
 
             m_LichtCode = new String[3] { "41", "40", "42" };
 
@@ -589,7 +589,7 @@ namespace TuermanagerIIIH
             m_strSetKommando.Add(String.Format("{0:s}?;", Kommando_ReadingTime));
             m_strSetKommando.Add(String.Format("{0:s}?;", Kommando_DoorOpenTime));
             m_strSetKommando.Add(String.Format("{0:s}?;", Kommando_DoorCode));
-            for (int index = 0; index < 3; index++)
+            for (int index = 0; index < MAX_KLINGELTASTER; index++)
                 {
                 m_strSetKommando.Add(String.Format("{0:s}{1:0}?;", Kommando_BellNumber, (index + 1)));
                 m_strSetKommando.Add(String.Format("{0:s}{1:0}?;", Kommando_UseAKZ, index));
@@ -633,7 +633,7 @@ namespace TuermanagerIIIH
             // defaults "000" and "29" this gives "DC000029;". The old code is the one last read
             // from or written to the device.
             m_strSetKommando.Add(String.Format("{0:s}{1:d03}{2:d03};", Kommando_DoorCode, Convert.ToInt32(m_oldDoorCode), Convert.ToInt32(m_DoorCode)));
-            for (int index = 0; index < 3; index++)
+            for (int index = 0; index < MAX_KLINGELTASTER; index++)
                 {
                 m_strSetKommando.Add(String.Format("{0:s}{1:0}{2:s20};", Kommando_BellNumber, (index + 1), m_BellNumber[index]));
                 // UA is written with the 0-based index, BN with index+1. This must stay in step
