@@ -103,8 +103,6 @@ namespace TuermanagerIIIH
         /// </summary>
         string m_strUpdatefile=string.Empty;
 
-        int nCount;
-
         /// <summary>
         ///  Das FT-Device lässt sich exklusiv durch einen einzigen PC nutzen.
         ///  Ähnlich sieht es beim verwendeten USB-Seriellen Adpter aus
@@ -126,11 +124,7 @@ namespace TuermanagerIIIH
         /// </summary>
         DeviceManagement _MyDeviceManagement = new DeviceManagement();
 
-        string strAntwort=string.Empty;
-
         private int[] _lastKlingelZeitValue = new int[TuerMangagerClass.MAX_KLINGELTASTER];
-
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 
         #endregion
 
@@ -302,9 +296,7 @@ namespace TuermanagerIIIH
                     "Module: " + moduleName + Environment.NewLine +
                     "Method: " + e.TargetSite.Name;
 
-                string cpationText = "Unexpected Exception";
-
-                MessageBox.Show(msg, cpationText, MessageBoxButtons.OK);
+                MessageBox.Show(msg, "Unexpected Exception", MessageBoxButtons.OK);
             }
             catch (Exception)
             {
@@ -706,7 +698,7 @@ namespace TuermanagerIIIH
             }
 
             // Statustext für späteres zurücksetzen speichern
-            string tempStr = tostla_status.Text.ToString();
+            string tempStr = tostla_status.Text;
             tostla_status.Text = rm.GetString("strStatus") + " " + rm.GetString("Status.Save");
             TuerMangagerClass.Instance.saveConfig(m_strConfigFileName);
             this.Text = rm.GetString("MainForm.Caption") + " " + m_strConfigFileName;
@@ -1666,8 +1658,6 @@ namespace TuermanagerIIIH
         /// <returns></returns>
         int wait_for_sequenz(char zeichen, uint waittime, string errmsg)
         {
-            // This is already set inside UpdateTimerAufziehen.
-            m_WaitUpdateTime = true;
             UpdateTimerAufziehen(waittime);
 
             do
@@ -1693,7 +1683,7 @@ namespace TuermanagerIIIH
         int avr_paged_write_flash(string fname)
         {
             // Page command: 'W', the two-byte page length in big-endian order (0x0080 = 128), then
-            // 'F'. The three lines after this one set the same values again.
+            // 'F'.
             byte[] cmd_begin = new byte[] { (byte)'W', 0x00, 0x80, (byte)'F' };
             // Image buffer of 28672 bytes; a shorter file leaves the remaining bytes zero, so the
             // whole buffer is always written to the device.
@@ -1701,9 +1691,6 @@ namespace TuermanagerIIIH
             byte[] cmd_begin_buffer = new byte[128];
             ushort addr = 0;
 
-            cmd_begin[1] = 0;
-            cmd_begin[2] = 128;
-            cmd_begin[3] = (byte)'F';
             // The device address pointer is set to 0 before the file is opened, so a failed open
             // returns 0 after the address has already been sent.
             set_addr(addr);
@@ -1887,7 +1874,7 @@ namespace TuermanagerIIIH
         {
             CheckBox co = (CheckBox) sender;
 
-            TuerMangagerClass.Instance.SpeakerManuell = Convert.ToBoolean(co.Checked);
+            TuerMangagerClass.Instance.SpeakerManuell = co.Checked;
         }
 
         private void tebo_manuellSpeaker_TextChanged(object sender, EventArgs e)
