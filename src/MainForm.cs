@@ -354,7 +354,7 @@ namespace TuermanagerIIIH
             this.Icon = icon;
             icon.Dispose();
             updateToolStripMenuItem.Visible = m_showUpdateMenu;
-            MemberProperty();
+            InitHelpText();
 
             numupdo_KlingelZeit1.MouseWheel += Numupdo_KlingelZeit_MouseWheel;
             numupdo_KlingelZeit2.MouseWheel += Numupdo_KlingelZeit_MouseWheel;
@@ -381,7 +381,7 @@ namespace TuermanagerIIIH
         /// <summary>
         /// Um die Tooltips anzuzeigen, wird hier der Hilfetext eingeladen und in die zuständigen Controls abgelegt
         /// </summary>
-        void MemberProperty()
+        void InitHelpText()
         {
             Hlp_Anschluss(this, new EventArgs());
 
