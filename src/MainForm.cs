@@ -54,7 +54,7 @@ namespace TuermanagerIIIH
         /// Ist das Bootloader in der Lage, den Flash Adresszeiger auto zu inkremnetiren
         ///  Ist dieses nicht gesetzt muss der zeiger selbst erhöht werden
         /// </summary>
-        bool m_bAutoIncement;
+        bool m_bAutoIncrement;
 
         eCommunicationTyps m_TypeOfCommunication;
 
@@ -120,7 +120,7 @@ namespace TuermanagerIIIH
         System.Resources.ResourceManager rm = new System.Resources.ResourceManager("TuermanagerIIIH.strressourcen", System.Reflection.Assembly.GetExecutingAssembly());
 
         /// <summary>
-        /// Diese Klasse wird benötigt, um auf Geräteänderungen, z.B. ein magnaectedter USB-Stick reagieren zu können
+        /// Diese Klasse wird benötigt, um auf Geräteänderungen, z.B. ein angesteckter USB-Stick, reagieren zu können
         /// </summary>
         DeviceManagement _MyDeviceManagement = new DeviceManagement();
 
@@ -1620,11 +1620,11 @@ namespace TuermanagerIIIH
             // auto-increment, so addresses are sent by hand.
             if (c[0] == 'Y') // codeautoincreaments flag: 'Y'=Yes, 'N'=No
             {
-                this.m_bAutoIncement = true;
+                this.m_bAutoIncrement = true;
             }
             else
             {
-                this.m_bAutoIncement = false;
+                this.m_bAutoIncrement = false;
             }
 
             return 1;
@@ -1742,7 +1742,7 @@ namespace TuermanagerIIIH
                 addr += 128;
 
                 // ohne Auto-Inkrement des Bootloaders die neue Adresse selbst schicken
-                if (!m_bAutoIncement)
+                if (!m_bAutoIncrement)
                     set_addr(addr);
                     
                 setFortschritt();
