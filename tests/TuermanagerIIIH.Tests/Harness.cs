@@ -107,6 +107,16 @@ namespace TuermanagerIIIH.Tests
                 Shown.Clear();
         }
 
+        /// <summary>Sends the settings and waits for the success message and the window</summary>
+        public void Send()
+        {
+            Click("tobtn_set_config");
+            UntilShown(Res("strTransmissionSuccess"));
+            Until(() => Form.Enabled && !Get<ToolStripProgressBar>("toProBa_Progress").Visible);
+            lock (Shown)
+                Shown.Clear();
+        }
+
         void Record(string what)
         {
             lock (Shown)

@@ -50,9 +50,7 @@ namespace TuermanagerIIIH.Tests
                 h.Get<CheckBox>("chebo_KlingelOpenDoor3").Checked = true;
                 h.Get<CheckBox>("chebo_DisableWaitForRinging").Checked = true;
 
-                h.Click("tobtn_set_config");
-                h.UntilShown(Harness.Res("strTransmissionSuccess"));
-                h.Until(() => h.Form.Enabled && !h.Get<ToolStripProgressBar>("toProBa_Progress").Visible);
+                h.Send();
 
                 TuerMangagerClass.Instance.setDefault();
                 h.Read();
@@ -81,12 +79,8 @@ namespace TuermanagerIIIH.Tests
                 h.Read();
                 foreach (string code in new[] { "321", "654" })
                 {
-                    lock (h.Shown)
-                        h.Shown.Clear();
                     h.Get<TextBox>("tebo_DoorCode").Text = code;
-                    h.Click("tobtn_set_config");
-                    h.UntilShown(Harness.Res("strTransmissionSuccess"));
-                    h.Until(() => h.Form.Enabled && !h.Get<ToolStripProgressBar>("toProBa_Progress").Visible);
+                    h.Send();
                 }
                 h.Read();
                 Assert.Equal("654", Text(h, "tebo_DoorCode"));
@@ -189,8 +183,7 @@ namespace TuermanagerIIIH.Tests
 
                 h.Get<TextBox>("tebo_FlashCode").Text = "***";
                 h.Read();
-                h.Click("tobtn_set_config");
-                h.UntilShown(Harness.Res("strTransmissionSuccess"));
+                h.Send();
             }
         }
 
